@@ -1,8 +1,4 @@
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
-using Crestron.SimplSharpPro.CrestronThread;
-using Crestron.SimplSharpPro.Diagnostics;
-using Crestron.SimplSharpPro.DeviceSupport;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 

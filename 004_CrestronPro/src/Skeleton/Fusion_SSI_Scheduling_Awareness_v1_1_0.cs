@@ -1,15 +1,7 @@
 using System;
 using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
-using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro classes
-using Crestron.SimplSharpPro.CrestronThread;        	// For Threading
-using Crestron.SimplSharpPro.Diagnostics;		    	// For System Monitor Access
-using Crestron.SimplSharpPro.DeviceSupport;         	// For Generic Device Support
-using Crestron.SimplSharp.CrestronIO;
-using Newtonsoft.Json;
-using Crestron.SimplSharp.CrestronXmlLinq;
 using System.Xml.XPath;
 using System.Collections.Generic;
-using Crestron.SimplSharp.WebScripting;
 
 
 using Crestron.Logos.SplusObjects;
@@ -76,7 +68,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 1032;
                 LMSENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
                 __context__.SourceCodeLine = 1035;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ))) 
+                if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ) ))) 
                     { 
                     __context__.SourceCodeLine = 1038;
                     NSTARTHOUR = (ushort) (G_MSMEETINGINFO[ I + 1 ].NSTARTHOUR) ; 
@@ -91,7 +83,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     __context__.SourceCodeLine = 1043;
                     LMSENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
                     __context__.SourceCodeLine = 1045;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ))) 
+                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1047;
                         NFOUND = (ushort) (1) ; 

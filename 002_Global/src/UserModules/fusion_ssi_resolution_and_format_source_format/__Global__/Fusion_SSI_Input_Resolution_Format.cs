@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
 
 namespace UserModule_FUSION_SSI_INPUT_RESOLUTION_FORMAT
 {
