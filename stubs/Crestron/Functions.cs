@@ -70,6 +70,14 @@ namespace Crestron.Logos.SplusLibrary
 
         public static void ClearBuffer(CrestronString buffer) => buffer.UpdateValue("");
 
+        // Sets the output, holds it for the time given, then clears it.
+        public static void Pulse(int hundredths, DigitalOutput output)
+        {
+            output.Value = 1;
+            Delay(hundredths);
+            output.Value = 0;
+        }
+
         public static void Delay(int hundredths) => SplusObject.Idle(() => Thread.Sleep(hundredths * 10));
 
         public static string Date(int format) => format == 3 ? SplusObject.Now.ToString("yyyy/MM/dd") : throw new ArgumentException("Date format not in this stand-in");
