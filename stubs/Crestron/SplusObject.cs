@@ -81,7 +81,8 @@ namespace Crestron.Logos.SplusObjects
         readonly Dictionary<string, Wait> waits = new Dictionary<string, Wait>();
         readonly Dictionary<string, object> signals = new Dictionary<string, object>();
         readonly Dictionary<object, string> names = new Dictionary<object, string>(ReferenceEqualityComparer.Instance);
-        readonly ManualResetEventSlim initialized = new ManualResetEventSlim();
+        readonly object startLock = new object();
+        bool initialized, waitingForStart;
 
         protected SplusObject(string InstanceName, string ReferenceID, CrestronStringEncoding nEncodingType) {}
 
@@ -117,10 +118,19 @@ namespace Crestron.Logos.SplusObjects
         {
             if (!signals.TryGetValue(name, out var signal)) throw new ArgumentException("unknown signal " + name);
             if (signal is not IInput input) throw new ArgumentException(name + " is an output");
-            input.Receive(value, initialized.IsSet);
+            lock (startLock) input.Receive(value, initialized);
         }
 
-        public void CompleteInitialization() => initialized.Set();
+        // Host side: start-up is over; FunctionMain goes on, counted busy from here so that Settle waits for it.
+        public void CompleteInitialization()
+        {
+            lock (startLock)
+            {
+                initialized = true;
+                if (waitingForStart) Interlocked.Increment(ref busyThreads);
+                Monitor.PulseAll(startLock);
+            }
+        }
 
         // Host side: waits until every event thread has ended or is blocked (Delay, Gather, start-up).
         public static void Settle()
@@ -159,7 +169,16 @@ namespace Crestron.Logos.SplusObjects
             finally { Interlocked.Increment(ref busyThreads); }
         }
 
-        protected void WaitForInitializationComplete() => Idle(initialized.Wait);
+        protected void WaitForInitializationComplete()
+        {
+            lock (startLock)
+            {
+                if (initialized) return;
+                waitingForStart = true;
+                Interlocked.Decrement(ref busyThreads);
+                while (!initialized) Monitor.Wait(startLock);
+            }
+        }
 
         protected SplusExecutionContext SplusThreadStartCode(object eventInfo) => context = new SplusExecutionContext();
 
