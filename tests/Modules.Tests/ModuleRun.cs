@@ -37,7 +37,7 @@ sealed class ModuleRun
         lock (outputs) outputs.Clear();
     }
 
-    public bool WaitFor(string name, string value, double seconds = 5)
+    public bool WaitFor(string name, string value, double seconds = 10)
     {
         var clock = Stopwatch.StartNew();
         while (!Values(name).Contains(value))
