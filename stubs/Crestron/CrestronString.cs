@@ -54,7 +54,7 @@ namespace Crestron.Logos.SplusObjects
         void IInput.Receive(string value, bool raise)
         {
             lock (this) Write(NewText(value));
-            if (raise) SplusObject.Raise(OnSerialChange, this);
+            if (raise) SplusObject.Raise(OnSerialChange);
         }
 
         protected virtual string NewText(string value) => value;

@@ -33,7 +33,7 @@ namespace Crestron.Logos.SplusObjects
         {
             ushort old = Value;
             Value = value == "0" || value == "1" ? ushort.Parse(value) : throw new FormatException("a digital input takes 0 or 1");
-            if (raise && old != Value) SplusObject.Raise(Value == 1 ? OnDigitalPush : OnDigitalRelease, this);
+            if (raise && old != Value) SplusObject.Raise(Value == 1 ? OnDigitalPush : OnDigitalRelease);
         }
     }
 
@@ -48,7 +48,7 @@ namespace Crestron.Logos.SplusObjects
         void IInput.Receive(string value, bool raise)
         {
             UshortValue = ushort.Parse(value);
-            if (raise) SplusObject.Raise(OnAnalogChange, this);
+            if (raise) SplusObject.Raise(OnAnalogChange);
         }
     }
 

@@ -106,8 +106,8 @@ namespace Crestron.Logos.SplusObjects
                 var signal = field.GetValue(this);
                 if (signal is IInput || signal is ValueOutput || signal is StringOutput)
                 {
-                    signals[field.Name.Replace("__DOLLAR__", "$")] = signal;
                     names[signal] = field.Name.Replace("__DOLLAR__", "$");
+                    signals[names[signal]] = signal;
                 }
             }
             Spawn(() => FunctionMain(null));
@@ -147,7 +147,7 @@ namespace Crestron.Logos.SplusObjects
             if (names.TryGetValue(signal, out var name)) OutputChanged?.Invoke(name, value);
         }
 
-        internal static void Raise(List<InputChangeHandlerWrapper> handlers, object signal)
+        internal static void Raise(List<InputChangeHandlerWrapper> handlers)
         {
             foreach (var wrapper in handlers) Spawn(() => wrapper.Handler(new SignalEventArgs()));
         }
