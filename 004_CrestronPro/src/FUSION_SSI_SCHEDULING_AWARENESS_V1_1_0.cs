@@ -180,7 +180,12 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 1001;
                 NEXT_MEETING_MINUTES_START_TIME_FB  .Value = (ushort) ( NINDIVIDUALMEETINGSTARTTIME ) ; 
                 __context__.SourceCodeLine = 1002;
-                G_NNEXTMEETINGSTARTTIME = (ushort) ( NINDIVIDUALMEETINGSTARTTIME ) ; 
+                if ( Functions.TestForTrue  ( ( NFOUNDFUTUREMEETING )  ) ) 
+                    {
+                    __context__.SourceCodeLine = 1002;
+                    G_NNEXTMEETINGSTARTTIME = (ushort) ( NINDIVIDUALMEETINGSTARTTIME ) ; 
+                    }
+                
                 __context__.SourceCodeLine = 1003;
                 NEXT_MEETING_MINUTES_END_TIME_FB  .Value = (ushort) ( NINDIVIDUALMEETINGENDTIME ) ; 
                 } 

@@ -25,6 +25,9 @@ public class NextMeetingCountdownTimerTests
         Assert.Equal("0", run.Last("SHOW_COUNTDOWN_MIN_ONLY"));
         Assert.Equal("1", run.Last("AVAILABLE_FOR_NEXT"));
         Assert.Equal("0", run.Last("RESERVED_FOR_NEXT"));
+        run.Set("TOD$", "20261210170000");
+        Assert.Equal("0", run.Last("COUNTDOWN_HOURS"));
+        Assert.Equal("0", run.Last("COUNTDOWN_MINUTES"));
     }
 
     [Fact]
@@ -60,16 +63,21 @@ public class NextMeetingCountdownTimerTests
     [Fact]
     public void WithBothMeetingsNextUpShowsWithinTheUpcomingMinutes()
     {
+        Directory.CreateDirectory("NVRAM");
+        File.WriteAllText("NVRAM/Parameters.txt", "<Paramaters><Next-Meeting-Info-In-Current-Meeting>0</Next-Meeting-Info-In-Current-Meeting><Remaining-Time-Next-Meeting-Message>10</Remaining-Time-Next-Meeting-Message></Paramaters>");
         var run = Start();
+        File.Delete("NVRAM/Parameters.txt");
         run.Set("NEXT_MEETING_MINUTES_START_TIME_FB", 630);
         run.Set("CURRENT_MEETING_MINUTES_REMAINING_FB", 11);
         run.Set("TOD$", "20261210094900");
         Assert.Equal("11", run.Last("CURRENT_COUNTDOWN_MINUTES"));
         Assert.Equal("0", run.Last("SHOW_NEXT_UP"));
+        Assert.Equal("0", run.Last("ENABLE_INFO_MESSAGE_FIELD"));
         run.Set("CURRENT_MEETING_MINUTES_REMAINING_FB", 10);
         run.Set("TOD$", "20261210095000");
         Assert.Equal("10", run.Last("CURRENT_COUNTDOWN_MINUTES"));
         Assert.Equal("1", run.Last("SHOW_NEXT_UP"));
+        Assert.Equal("1", run.Last("ENABLE_INFO_MESSAGE_FIELD"));
         Assert.Equal("1", run.Last("RESERVED_FOR_NEXT"));
     }
 

@@ -399,6 +399,13 @@ namespace CrestronModule_FUSION_SSI_NEXT_MEETING_COUNTDOWN_TIMER_V1_0_0
                     ENABLE_INFO_MESSAGE_FIELD  .Value = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 220;
                     ICOUNTDOWN = (ushort) ( (NEXT_MEETING_MINUTES_START_TIME_FB  .UshortValue - ITIMEOFDAY) ) ; 
+                    __context__.SourceCodeLine = 220;
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NEXT_MEETING_MINUTES_START_TIME_FB  .UshortValue < ITIMEOFDAY ))  ) ) 
+                        {
+                        __context__.SourceCodeLine = 220;
+                        ICOUNTDOWN = (ushort) ( 0 ) ; 
+                        }
+                    
                     __context__.SourceCodeLine = 221;
                     ICOUNTDOWNHOURS = (ushort) ( ICOUNTDOWN / 60 ) ; 
                     __context__.SourceCodeLine = 222;
@@ -633,6 +640,8 @@ namespace CrestronModule_FUSION_SSI_NEXT_MEETING_COUNTDOWN_TIMER_V1_0_0
             INOMOREMEETINGS = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 339;
             AVAILABLE_FOR_REST_OF_DAY  .Value = (ushort) ( 1 ) ; 
+            __context__.SourceCodeLine = 339;
+            RECOVER (  __context__  ) ; 
             __context__.SourceCodeLine = 340;
             IUPCOMINGTIME = (ushort) ( UP_COMMING_SHOW_MINUTES  .UshortValue ) ; 
             

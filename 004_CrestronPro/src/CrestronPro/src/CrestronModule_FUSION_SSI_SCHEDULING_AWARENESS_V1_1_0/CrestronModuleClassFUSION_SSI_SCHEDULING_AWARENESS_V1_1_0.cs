@@ -185,7 +185,12 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 903;
                 CURRENT_MEETING_MINUTES_END_TIME_FB  .Value = (ushort) ( NMEETINGENDTIMEINMINUTES ) ; 
                 __context__.SourceCodeLine = 904;
-                G_NCURRENTMEETINGENDTIME = (ushort) ( NMEETINGENDTIMEINMINUTES ) ; 
+                if ( Functions.TestForTrue  ( ( NMEETINGINPROGRESS )  ) ) 
+                    { 
+                    __context__.SourceCodeLine = 904;
+                    G_NCURRENTMEETINGENDTIME = (ushort) ( NMEETINGENDTIMEINMINUTES ) ; 
+                    } 
+                
                 __context__.SourceCodeLine = 905;
                 CURRENT_MEETING_MINUTES_REMAINING_FB  .Value = (ushort) ( NMEETINGMINUTESREMAINING ) ; 
                 }
