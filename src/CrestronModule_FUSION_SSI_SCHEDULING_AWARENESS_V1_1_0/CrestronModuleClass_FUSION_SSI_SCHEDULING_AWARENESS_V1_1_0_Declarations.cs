@@ -203,21 +203,21 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
         
         Crestron.Logos.SplusObjects.CrestronString FNCREATEREQUESTID (  SplusExecutionContext __context__ ) 
             { 
-            Crestron.Logos.SplusObjects.CrestronString NRESULT;
-            NRESULT  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this );
+            Crestron.Logos.SplusObjects.CrestronString SRESULT;
+            SRESULT  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this );
             
             
             __context__.SourceCodeLine = 264;
-            MakeString( NRESULT , "{0:d5}", (short)Crestron.Logos.SplusLibrary.Functions.GetHSeconds() ) ; 
+            MakeString( SRESULT , "{0:d5}", (short)Crestron.Logos.SplusLibrary.Functions.GetHSeconds() ) ; 
             __context__.SourceCodeLine = 266;
-            return ( NRESULT ) ; 
+            return ( SRESULT ) ; 
             
             }
             
         Crestron.Logos.SplusObjects.CrestronString FNGETNEXTDATE (  SplusExecutionContext __context__ ) 
             { 
             ushort NMONTH = 0;
-            ushort NVALUE = 0;
+            ushort NDAY = 0;
             ushort NYEAR = 0;
             Crestron.Logos.SplusObjects.CrestronString SDATE;
             Crestron.Logos.SplusObjects.CrestronString SRESULT;
@@ -240,16 +240,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             __context__.SourceCodeLine = 279;
             MakeString( SYEAR , "{0}", Crestron.Logos.SplusLibrary.Functions.Left ( SDATE ,  (int)( 4 ) ) ) ; 
             __context__.SourceCodeLine = 280;
-            NVALUE = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( SDAY ) ) ; 
+            NDAY = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( SDAY ) ) ; 
             __context__.SourceCodeLine = 281;
             NMONTH = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( SMONTH ) ) ; 
             __context__.SourceCodeLine = 282;
             NYEAR = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( SYEAR ) ) ; 
             __context__.SourceCodeLine = 284;
-            if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < 28) )))
+            if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < 28) )))
                 { 
                 __context__.SourceCodeLine = 286;
-                NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                NDAY = (ushort) ( (NDAY + 1) ) ; 
                 } 
             
             else 
@@ -261,16 +261,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         {
                         __context__.SourceCodeLine = 294;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 1 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 1 ]) )))
                             { 
                             __context__.SourceCodeLine = 296;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 300;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 301;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -282,16 +282,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 306;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 2 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 2 ]) )))
                             { 
                             __context__.SourceCodeLine = 308;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 312;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 313;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -303,16 +303,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 318;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 3 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 3 ]) )))
                             { 
                             __context__.SourceCodeLine = 320;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 324;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 325;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -324,16 +324,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 330;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 4 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 4 ]) )))
                             { 
                             __context__.SourceCodeLine = 332;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 336;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 337;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -345,16 +345,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 342;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 5 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 5 ]) )))
                             { 
                             __context__.SourceCodeLine = 344;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 348;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 349;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -366,16 +366,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 354;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 6 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 6 ]) )))
                             { 
                             __context__.SourceCodeLine = 356;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 360;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 361;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -387,16 +387,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 366;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 7 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 7 ]) )))
                             { 
                             __context__.SourceCodeLine = 368;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 372;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 373;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -408,16 +408,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 378;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 8 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 8 ]) )))
                             { 
                             __context__.SourceCodeLine = 380;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 384;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 385;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -429,16 +429,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 390;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 9 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 9 ]) )))
                             { 
                             __context__.SourceCodeLine = 392;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 396;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 397;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -450,16 +450,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 402;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 10 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 10 ]) )))
                             { 
                             __context__.SourceCodeLine = 404;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 408;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 409;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -471,16 +471,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 414;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 11 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 11 ]) )))
                             { 
                             __context__.SourceCodeLine = 416;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 420;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 421;
                             NMONTH = (ushort) ( (NMONTH + 1) ) ; 
                             } 
@@ -492,16 +492,16 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     
                         { 
                         __context__.SourceCodeLine = 426;
-                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NVALUE < G_NMONTHDATES[ 12 ]) )))
+                        if (Crestron.Logos.SplusLibrary.Functions.TestForTrue(Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NDAY < G_NMONTHDATES[ 12 ]) )))
                             { 
                             __context__.SourceCodeLine = 428;
-                            NVALUE = (ushort) ( (NVALUE + 1) ) ; 
+                            NDAY = (ushort) ( (NDAY + 1) ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 432;
-                            NVALUE = (ushort) ( 1 ) ; 
+                            NDAY = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 433;
                             NMONTH = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 434;
@@ -516,7 +516,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 }
             
             __context__.SourceCodeLine = 440;
-            MakeString( SRESULT , "{0:d4}/{1:d2}/{2:d2}", (short)NYEAR, (short)NMONTH, (short)NVALUE ) ; 
+            MakeString( SRESULT , "{0:d4}/{1:d2}/{2:d2}", (short)NYEAR, (short)NMONTH, (short)NDAY ) ; 
             __context__.SourceCodeLine = 442;
             return ( SRESULT ) ; 
             

@@ -276,8 +276,8 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
         VSTEMP  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 25000, this );
         CrestronString VSFOUNDAT;
         VSFOUNDAT  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 25000, this );
-        CrestronString USERINFO;
-        USERINFO  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 50, this );
+        CrestronString SROOMID;
+        SROOMID  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 50, this );
         CrestronString TEMPHOLDER;
         TEMPHOLDER  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 100, this );
         CrestronString SREQUESTID;
@@ -369,7 +369,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                             if ( Functions.TestForTrue  ( Functions.BoolToInt ( G_NEVENTCOUNT == 1 )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 1389;
-                                MakeString ( USERINFO , "{0}", FNEXTRACTDATA( __context__ , "<RoomID>", "</RoomID>", VSFOUNDAT ) ) ; 
+                                MakeString ( SROOMID , "{0}", FNEXTRACTDATA( __context__ , "<RoomID>", "</RoomID>", VSFOUNDAT ) ) ; 
                                 __context__.SourceCodeLine = 1390;
                                 MakeString ( TEMPHOLDER , "{0}", FNEXTRACTDATA( __context__ , "<RoomName>", "</RoomName>", VSFOUNDAT ) ) ; 
                                 __context__.SourceCodeLine = 1391;
@@ -378,13 +378,13 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                                     __context__.SourceCodeLine = 1393;
                                     MakeString ( G_SROOMNAME__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
                                     __context__.SourceCodeLine = 1394;
-                                    MakeString ( (CrestronString)ROOM_NAME_TXT__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
+                                    MakeString ( ROOM_NAME_TXT__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
                                     } 
                                 
                                 } 
                             
                             __context__.SourceCodeLine = 1397;
-                            FNPARSEMEETINGINFO ( __context__ , VSFOUNDAT, USERINFO, (ushort)( G_NEVENTCOUNT )) ; 
+                            FNPARSEMEETINGINFO ( __context__ , VSFOUNDAT, SROOMID, (ushort)( G_NEVENTCOUNT )) ; 
                             } 
                         
                         else 
@@ -400,7 +400,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                                     __context__.SourceCodeLine = 1405;
                                     MakeString ( G_SROOMNAME__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
                                     __context__.SourceCodeLine = 1406;
-                                    MakeString ( (CrestronString)ROOM_NAME_TXT__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
+                                    MakeString ( ROOM_NAME_TXT__DOLLAR__ , "{0}", TEMPHOLDER ) ; 
                                     } 
                                 
                                 } 

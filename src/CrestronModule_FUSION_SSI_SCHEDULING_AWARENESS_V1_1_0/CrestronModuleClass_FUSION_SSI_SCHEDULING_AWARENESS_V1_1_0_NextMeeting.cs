@@ -23,23 +23,23 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             ushort NINDEX = 0;
             ushort NMEETINGDISPLAYCONDITIONMET = 0;
             
-            CrestronString STEMPLATEMEETINGSUBJECT;
-            STEMPLATEMEETINGSUBJECT  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
+            CrestronString STEMPSUBJECT;
+            STEMPSUBJECT  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             
-            CrestronString STEMPLATEMEETINGORGANIZER;
-            STEMPLATEMEETINGORGANIZER  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
+            CrestronString STEMPORGANIZER;
+            STEMPORGANIZER  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             
-            CrestronString SEMPTYMEETINGSTARTTIME;
-            SEMPTYMEETINGSTARTTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
+            CrestronString STEMPSTARTTIME;
+            STEMPSTARTTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             
-            CrestronString SEMPTYMEETINGENDTIME;
-            SEMPTYMEETINGENDTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
+            CrestronString STEMPENDTIME;
+            STEMPENDTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             
-            CrestronString SEMPTYMEETINGFORMATTEDTIME;
-            SEMPTYMEETINGFORMATTEDTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
+            CrestronString STEMPFORMATTEDTIME;
+            STEMPFORMATTEDTIME  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             
-            CrestronString STEMPLATEMEETINGID;
-            STEMPLATEMEETINGID  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
+            CrestronString STEMPRVMEETINGID;
+            STEMPRVMEETINGID  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             
             
             __context__.SourceCodeLine = 924;
@@ -83,17 +83,17 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 }
             
             __context__.SourceCodeLine = 947;
-            MakeString ( STEMPLATEMEETINGSUBJECT , "{0}", G_MSMEETINGINFO[ NINDEX ] . SSUBJECT__DOLLAR__ ) ; 
+            MakeString ( STEMPSUBJECT , "{0}", G_MSMEETINGINFO[ NINDEX ] . SSUBJECT__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 948;
-            MakeString ( STEMPLATEMEETINGORGANIZER , "{0}", G_MSMEETINGINFO[ NINDEX ] . SORGANIZER__DOLLAR__ ) ; 
+            MakeString ( STEMPORGANIZER , "{0}", G_MSMEETINGINFO[ NINDEX ] . SORGANIZER__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 949;
-            MakeString ( SEMPTYMEETINGSTARTTIME , "{0}", G_MSMEETINGINFO[ NINDEX ] . SSTARTTIME__DOLLAR__ ) ; 
+            MakeString ( STEMPSTARTTIME , "{0}", G_MSMEETINGINFO[ NINDEX ] . SSTARTTIME__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 950;
-            MakeString ( SEMPTYMEETINGENDTIME , "{0}", G_MSMEETINGINFO[ NINDEX ] . SENDTIME__DOLLAR__ ) ; 
+            MakeString ( STEMPENDTIME , "{0}", G_MSMEETINGINFO[ NINDEX ] . SENDTIME__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 951;
-            MakeString ( SEMPTYMEETINGFORMATTEDTIME , "{0} - {1}", G_MSMEETINGINFO[ NINDEX ] . SSTARTTIME__DOLLAR__ , G_MSMEETINGINFO[ NINDEX ] . SENDTIME__DOLLAR__ ) ; 
+            MakeString ( STEMPFORMATTEDTIME , "{0} - {1}", G_MSMEETINGINFO[ NINDEX ] . SSTARTTIME__DOLLAR__ , G_MSMEETINGINFO[ NINDEX ] . SENDTIME__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 952;
-            MakeString ( STEMPLATEMEETINGID , "{0}", G_MSMEETINGINFO[ NINDEX ] . SRVMEETINGID__DOLLAR__ ) ; 
+            MakeString ( STEMPRVMEETINGID , "{0}", G_MSMEETINGINFO[ NINDEX ] . SRVMEETINGID__DOLLAR__ ) ; 
             __context__.SourceCodeLine = 954;
             if ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.Not( NFOUNDFUTUREMEETING ) ) && Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSUBJECT__DOLLAR__  !=  " " ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGORGANIZER__DOLLAR__  !=  " " ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSTARTTIME__DOLLAR__  !=  " " ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGENDTIME__DOLLAR__  !=  " " ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGFORMATTEDTIME__DOLLAR__  !=  " " ) ) ) ) ) ) ) 
                 { 
@@ -130,7 +130,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             else 
                 {
                 __context__.SourceCodeLine = 973;
-                if ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( NFOUNDFUTUREMEETING ) && Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSUBJECT__DOLLAR__  !=  STEMPLATEMEETINGSUBJECT ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGORGANIZER__DOLLAR__  !=  STEMPLATEMEETINGORGANIZER ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSTARTTIME__DOLLAR__  !=  SEMPTYMEETINGSTARTTIME ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGENDTIME__DOLLAR__  !=  SEMPTYMEETINGENDTIME ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGFORMATTEDTIME__DOLLAR__  !=  SEMPTYMEETINGFORMATTEDTIME ) ) ) ) ) ) ) 
+                if ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( NFOUNDFUTUREMEETING ) && Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSUBJECT__DOLLAR__  !=  STEMPSUBJECT ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGORGANIZER__DOLLAR__  !=  STEMPORGANIZER ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGSTARTTIME__DOLLAR__  !=  STEMPSTARTTIME ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGENDTIME__DOLLAR__  !=  STEMPENDTIME ) ) ) ) || Functions.TestForTrue ( Functions.BoolToInt (G_NEXTMEETINGFORMATTEDTIME__DOLLAR__  !=  STEMPFORMATTEDTIME ) ) ) ) ) ) ) 
                     { 
                     __context__.SourceCodeLine = 975;
                     G_NEXTMEETINGSUBJECT__DOLLAR__  .UpdateValue ( G_MSMEETINGINFO[ NINDEX ] . SSUBJECT__DOLLAR__  )  ; 

@@ -162,7 +162,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             __context__.SourceCodeLine = 521;
             G_NEVENTCOUNT = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 524;
-            MakeString ( SSTARTTIME , "{0:d4}-{1:d2}-{2:d2}T{3:d2}:{4:d2}:00", (short)NYEAR, (short)NMONTH, (short)NDAY, (short)NHOURSPAN, (short)NHOURINTERVAL) ; 
+            MakeString ( SSTARTTIME , "{0:d4}-{1:d2}-{2:d2}T{3:d2}:{4:d2}:00", NYEAR, NMONTH, NDAY, NHOURSPAN, NHOURINTERVAL) ; 
             __context__.SourceCodeLine = 526;
             MakeString ( G_SREQUESTID__DOLLAR__ , "Workday{0}", FNCREATEREQUESTID (  __context__ ) ) ; 
             __context__.SourceCodeLine = 527;
@@ -268,7 +268,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             __context__.SourceCodeLine = 577;
             G_NEVENTCOUNT = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 580;
-            MakeString ( SSTARTTIME , "{0:d4}-{1:d2}-{2:d2}T{3:d2}:{4:d2}:00", (short)NYEAR, (short)NMONTH, (short)NDAY, (short)NHOURSPAN, (short)NHOURINTERVAL) ; 
+            MakeString ( SSTARTTIME , "{0:d4}-{1:d2}-{2:d2}T{3:d2}:{4:d2}:00", NYEAR, NMONTH, NDAY, NHOURSPAN, NHOURINTERVAL) ; 
             __context__.SourceCodeLine = 582;
             MakeString ( G_SREQUESTID__DOLLAR__ , "Workday{0}", FNCREATEREQUESTID (  __context__ ) ) ; 
             __context__.SourceCodeLine = 583;

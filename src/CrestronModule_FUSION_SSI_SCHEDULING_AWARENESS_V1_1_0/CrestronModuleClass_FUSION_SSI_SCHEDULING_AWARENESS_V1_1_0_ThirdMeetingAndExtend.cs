@@ -19,12 +19,12 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             ushort NCURRENTTIME = 0;
             ushort NSTARTHOUR = 0;
             ushort NSTARTMINUTE = 0;
-            ushort LMSSTARTTIME = 0;
+            ushort NSTARTTIME = 0;
             ushort NENDHOUR = 0;
             ushort NENDMINUTE = 0;
-            ushort LMSENDTIME = 0;
+            ushort NENDTIME = 0;
             ushort NFOUND = 0;
-            ushort NGOOD = 0;
+            ushort NMEETINGDISPLAYCONDITIONMET = 0;
             CrestronString TMPSSUBJECT;
             CrestronString TMPSORGANIZER;
             CrestronString TMPSSTARTTIME;
@@ -42,7 +42,7 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
             __context__.SourceCodeLine = 1017;
             NFOUND = (ushort) (0) ; 
             __context__.SourceCodeLine = 1018;
-            NGOOD = (ushort) (0) ; 
+            NMEETINGDISPLAYCONDITIONMET = (ushort) (0) ; 
             __context__.SourceCodeLine = 1019;
             NCURRENTHOUR = (ushort) (Functions.GetHourNum( )) ; 
             __context__.SourceCodeLine = 1020;
@@ -64,11 +64,11 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 1030;
                 NENDMINUTE = (ushort) (G_MSMEETINGINFO[ I ].NENDMINUTE) ; 
                 __context__.SourceCodeLine = 1031;
-                LMSSTARTTIME = (ushort) (((NSTARTHOUR * 60) + NSTARTMINUTE)) ; 
+                NSTARTTIME = (ushort) (((NSTARTHOUR * 60) + NSTARTMINUTE)) ; 
                 __context__.SourceCodeLine = 1032;
-                LMSENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
+                NENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
                 __context__.SourceCodeLine = 1035;
-                if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ) ))) 
+                if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (NSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (NENDTIME > NCURRENTTIME) ) ))) 
                     { 
                     __context__.SourceCodeLine = 1038;
                     NSTARTHOUR = (ushort) (G_MSMEETINGINFO[ I + 1 ].NSTARTHOUR) ; 
@@ -79,11 +79,11 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     __context__.SourceCodeLine = 1041;
                     NENDMINUTE = (ushort) (G_MSMEETINGINFO[ I + 1 ].NENDMINUTE) ; 
                     __context__.SourceCodeLine = 1042;
-                    LMSSTARTTIME = (ushort) (((NSTARTHOUR * 60) + NSTARTMINUTE)) ; 
+                    NSTARTTIME = (ushort) (((NSTARTHOUR * 60) + NSTARTMINUTE)) ; 
                     __context__.SourceCodeLine = 1043;
-                    LMSENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
+                    NENDTIME = (ushort) (((NENDHOUR * 60) + NENDMINUTE)) ; 
                     __context__.SourceCodeLine = 1045;
-                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (LMSSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (LMSENDTIME > NCURRENTTIME) ) ))) 
+                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (NSTARTTIME > NCURRENTTIME ))  && Functions.TestForTrue ( Functions.BoolToInt (NENDTIME > NCURRENTTIME) ) ))) 
                         { 
                         __context__.SourceCodeLine = 1047;
                         NFOUND = (ushort) (1) ; 
@@ -127,11 +127,11 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 1068;
                 MakeString ( G_THIRDMEETINGRVMEETINGID__DOLLAR__ , "{0}", " " ) ; 
                 __context__.SourceCodeLine = 1070;
-                LMSSTARTTIME = (ushort) (0) ; 
+                NSTARTTIME = (ushort) (0) ; 
                 __context__.SourceCodeLine = 1071;
-                LMSENDTIME = (ushort) (0) ; 
+                NENDTIME = (ushort) (0) ; 
                 __context__.SourceCodeLine = 1072;
-                NGOOD = (ushort) (1) ; 
+                NMEETINGDISPLAYCONDITIONMET = (ushort) (1) ; 
                 } 
             
             else 
@@ -152,13 +152,13 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                     __context__.SourceCodeLine = 1081;
                     MakeString ( G_THIRDMEETINGRVMEETINGID__DOLLAR__ , "{0}", G_MSMEETINGINFO[ I ].SRVMEETINGID__DOLLAR__ ) ; 
                     __context__.SourceCodeLine = 1082;
-                    NGOOD = (ushort) (1) ; 
+                    NMEETINGDISPLAYCONDITIONMET = (ushort) (1) ; 
                     } 
                 
                 }
             
             __context__.SourceCodeLine = 1085;
-            if ( Functions.TestForTrue  ( NGOOD ) )  
+            if ( Functions.TestForTrue  ( NMEETINGDISPLAYCONDITIONMET ) )  
                 { 
                 __context__.SourceCodeLine = 1087;
                 THIRD_MEETING_SUBJECT_TXT__DOLLAR__  .UpdateValue ( G_THIRDMEETINGSUBJECT__DOLLAR__  ) ; 
@@ -173,9 +173,9 @@ namespace CrestronModule_FUSION_SSI_SCHEDULING_AWARENESS_V1_1_0
                 __context__.SourceCodeLine = 1092;
                 THIRD_MEETING_RV_MEETING_ID_TXT__DOLLAR__  .UpdateValue ( G_THIRDMEETINGRVMEETINGID__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 1094;
-                THIRD_MEETING_MINUTES_START_TIME_FB  .Value = (ushort) ( LMSSTARTTIME ) ; 
+                THIRD_MEETING_MINUTES_START_TIME_FB  .Value = (ushort) ( NSTARTTIME ) ; 
                 __context__.SourceCodeLine = 1095;
-                THIRD_MEETING_MINUTES_END_TIME_FB  .Value = (ushort) ( LMSENDTIME ) ; 
+                THIRD_MEETING_MINUTES_END_TIME_FB  .Value = (ushort) ( NENDTIME ) ; 
                 } 
             
             

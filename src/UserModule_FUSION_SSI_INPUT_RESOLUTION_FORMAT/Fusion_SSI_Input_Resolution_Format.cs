@@ -92,10 +92,10 @@ namespace UserModule_FUSION_SSI_INPUT_RESOLUTION_FORMAT
         object HORIZONTAL_OnChange_0 ( Object __EventInfo__ )
         
             { 
-            SignalEventArgs __Lefthand__EventInfo__ = (SignalEventArgs)__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(__Lefthand__EventInfo__);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 
                 __context__.SourceCodeLine = 91;
@@ -110,7 +110,7 @@ namespace UserModule_FUSION_SSI_INPUT_RESOLUTION_FORMAT
             }
             finally
             {
-                ObjectFinallyHandler( __Lefthand__EventInfo__ );
+                ObjectFinallyHandler( __SignalEventArg__ );
             }
             return this;
             }
