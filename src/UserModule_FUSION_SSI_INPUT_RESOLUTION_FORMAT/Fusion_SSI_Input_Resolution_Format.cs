@@ -160,6 +160,9 @@ namespace UserModule_FUSION_SSI_INPUT_RESOLUTION_FORMAT
             
             HORIZONTAL.OnAnalogChange.Add( new InputChangeHandlerWrapper( HORIZONTAL_OnChange_0, false ) );
             VERTICAL.OnAnalogChange.Add( new InputChangeHandlerWrapper( HORIZONTAL_OnChange_0, false ) );
+            FRAMES_PER_SECOND.OnAnalogChange.Add( new InputChangeHandlerWrapper( HORIZONTAL_OnChange_0, false ) );
+            SYNC_DETECTED.OnDigitalPush.Add( new InputChangeHandlerWrapper( HORIZONTAL_OnChange_0, false ) );
+            SYNC_DETECTED.OnDigitalRelease.Add( new InputChangeHandlerWrapper( HORIZONTAL_OnChange_0, false ) );
             
             _SplusNVRAM.PopulateCustomAttributeList( true );
             

@@ -25,6 +25,8 @@ public class InputResolutionFormatTests
         Assert.Equal("Invalid Resolution", run.Last("RESOLUTION"));
         run.Set("VERTICAL", 1080);
         Assert.Equal("1920X1080@60Hz", run.Last("RESOLUTION"));
+        run.Set("FRAMES_PER_SECOND", 50);
+        Assert.Equal("1920X1080@50Hz", run.Last("RESOLUTION"));
         run.Set("HORIZONTAL", 0);
         Assert.Equal("Invalid Resolution", run.Last("RESOLUTION"));
     }
@@ -38,7 +40,6 @@ public class InputResolutionFormatTests
         run.Set("VERTICAL", 720);
         Assert.Equal("1280X720", run.Last("RESOLUTION"));
         run.Set("SYNC_DETECTED", 0);
-        run.Set("VERTICAL", 1080);
         Assert.Equal("No Source", run.Last("RESOLUTION"));
     }
 }
